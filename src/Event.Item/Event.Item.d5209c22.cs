@@ -1,0 +1,12 @@
+using System.Runtime.CompilerServices;
+
+namespace PELDEBEX.ServerCluster.Event
+{
+	public enum MessageServerMessageHandleType
+	{
+		Normal = 0,
+		FailedToClient = 1,
+		FailedToAppServer = 2,
+		FailedToMsgServer = 3
+	}
+}

@@ -1,0 +1,16 @@
+using System.Runtime.CompilerServices;
+
+namespace PELDEBEX.ServerCluster.Event.EventLog
+{
+	public enum EventLogType
+	{
+		Contact = 1,
+		Company,
+		Project,
+		Category,
+		Calendar,
+		Task,
+		Document,
+		Opportunity
+	}
+}
