@@ -74,10 +74,7 @@ namespace PELDEBEX.ServerCluster.Event.EventLog
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
 			{
-				string uid = string.Empty;
-
-                uid = this.Id.ToString();
-            	return uid;
+            	return this.Id.ToString();
 			}
 		}
         #endregion
@@ -87,14 +84,14 @@ namespace PELDEBEX.ServerCluster.Event.EventLog
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void WriteDataTo(CustomBinaryWriter writer)
         {
-            writer.Write((Guid)this.Id);
-            writer.Write((UInt16)this.Version);
-            writer.Write((DateTime)this.Timestamp);
-            writer.Write((bool)this.IsRemoved);
-            writer.Write((int)this.m_type);
-            writer.Write((Guid)this.UserId);
-			writer.Write((string)this.MessageKey);
-			writer.Write((string)this.ParamData);
+            writer.Write(this.Id);
+            writer.Write(this.Version);
+            writer.Write(this.Timestamp);
+            writer.Write(this.IsRemoved);
+            writer.Write(this.m_type);
+            writer.Write(this.UserId);
+			writer.Write(this.MessageKey);
+			writer.Write(this.ParamData);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -106,8 +103,8 @@ namespace PELDEBEX.ServerCluster.Event.EventLog
 			IsRemoved = reader.ReadBoolean();
 			m_type = reader.ReadInt32();
 			UserId = reader.ReadGuid();
-			MessageKey = (string)reader.ReadString();
-			ParamData = (string)reader.ReadString();
+			MessageKey = reader.ReadString();
+			ParamData = reader.ReadString();
 		}
 
         #endregion
