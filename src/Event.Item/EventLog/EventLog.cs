@@ -6,7 +6,7 @@ using PELDEBEX.ServerCluster.Common;
 namespace PELDEBEX.ServerCluster.Event.EventLog
 {
 	[Serializable]
-    [ItemAttribute("EventLog")]
+    [ItemAttribute(Constants.EventLogTable)]
     [BinaryClassType(10)]
     public class EventLog : ObjectBase<EventLog>, ICustomBinarySerializable, IGenericItem
     {
