@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using PELDEBEX.ServerCluster.Common;
-using PELDEBEX.Library.CommonLibrary;
 
 namespace PELDEBEX.ServerCluster.Event
 {

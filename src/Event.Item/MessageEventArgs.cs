@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using PELDEBEX.ServerCluster.Common;
 
 namespace PELDEBEX.ServerCluster.Event
 {

@@ -1,7 +1,4 @@
-using System;
 using System.Runtime.CompilerServices;
-using PELDEBEX.Library.CommonLibrary;
-using PELDEBEX.ServerCluster.Common;
 
 namespace PELDEBEX.ServerCluster.Event.EventLog
 {
